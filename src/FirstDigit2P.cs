@@ -1,0 +1,24 @@
+/// <summary>
+/// Shows the tens digit of player two's score. A score of 100 or more would index past ten digits.
+/// </summary>
+public class FirstDigit2P : UnityEngine.MonoBehaviour
+{
+	public UnityEngine.Sprite[] digit;
+	int no;
+	
+	private void GetNo()
+	{
+		no=UnityEngine.Object.FindObjectOfType<DrawScore2P>().GetScore()/10;
+		GetComponent<UnityEngine.SpriteRenderer>().sprite = digit[no];
+
+	}
+	void Start ()
+	{
+		GetNo();
+	}
+
+	void Update ()
+	{
+		GetNo();
+	}
+}

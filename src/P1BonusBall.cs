@@ -1,0 +1,113 @@
+using UnityEngine;
+
+/// <summary>
+/// Bonus ball for player 1: flies right, scores for player 1 on blocks, and is removed at either
+/// side wall without changing P1BallIn.
+/// </summary>
+public class P1BonusBall : MonoBehaviour {
+
+    private Rigidbody2D rig;
+    private p1_bar p1;
+    private BlockMain bm;
+    public AudioClip impact;
+    private AudioSource audio;
+
+    private int Rand;
+    private float MaxSpeed = 8f;
+    // お邪魔ボールの最大速度
+    private float MinSpeed = 7f;
+    // お邪魔ボールの最小速度
+
+    // Use this for initialization
+    void Start () {
+        p1 = FindObjectOfType<p1_bar>();
+        rig = this.GetComponent<Rigidbody2D>();
+        // Starts at 8 to the right with a random vertical speed between -3 and 3.
+        rig.velocity = new Vector3(8, Random.Range(-3.0f, 3.0f), 0);
+        bm = FindObjectOfType<BlockMain>();
+
+        audio = this.GetComponent<AudioSource>();
+    }
+
+    /// <summary>
+    /// オブジェクトがぶつかった時
+    /// </summary>
+    /// <param name="col">Col.</param>
+    void OnCollisionEnter2D(Collision2D col)
+    {
+        // Each hit adds a small random push in one of four directions so bounces do not repeat.
+        Rand = Random.Range(0, 4);
+        if (Rand == 0)
+        {
+            rig.AddForce(Vector3.up * 10);
+        }
+        else if (Rand == 1)
+        {
+            rig.AddForce(Vector3.down * 10);
+        }
+        else if (Rand == 2)
+        {
+            rig.AddForce(Vector3.right * 10);
+        }
+        else if (Rand == 3)
+        {
+            rig.AddForce(Vector3.left * 10);
+        }
+
+        //playerオブジェクトとぶつかったら
+        if (col.gameObject.tag == "player1" || col.gameObject.tag == "player2")
+        {
+            audio.PlayOneShot(impact, 0.3f);
+            audio.pitch = 1.07f;
+        }
+
+        if (col.gameObject.tag == "catchobj1p")
+        {
+            audio.PlayOneShot(impact, 0.3f);
+            audio.pitch = 1.05f;
+            col.gameObject.SetActive(false); // 歩数ブロックを無効にする
+            p1.AddScore(1);
+        }
+        if (col.gameObject.tag == "catchobj2p")
+        {
+            audio.PlayOneShot(impact, 0.3f);
+            audio.pitch = 1.05f;
+            col.gameObject.SetActive(false); // 歩数ブロックを無効にする
+            // Blocks of the other player's color are worth 2, own-color blocks 1.
+            p1.AddScore(2);
+        }
+        if (col.gameObject.tag == "catchobjbonus")
+        {
+            audio.PlayOneShot(impact, 0.3f);
+            audio.pitch = 1.05f;
+            BlockMain BMain = FindObjectOfType<BlockMain>();
+            // A bonus block spawns another bonus ball, so bonus balls can chain.
+            BMain.MakeP1BonusBall();
+            col.gameObject.SetActive(false); // 歩数ブロックを無効にする
+            p1.AddScore(1);
+        }
+        if (col.gameObject.name == "wall_l"|| col.gameObject.name == "wall_r")
+        {
+            Destroy(gameObject);
+        }
+    }
+
+    // Update is called once per frame
+    void Update () {
+        // Checks each axis separately, not the total speed, and rescales the whole vector to
+        // length 8.
+        if (rig.velocity.x > MaxSpeed || rig.velocity.y > MaxSpeed)
+        {
+            rig.velocity = rig.velocity.normalized;
+            rig.velocity *= MaxSpeed;
+        }
+
+        // Any axis below 7, including a negative one, rescales to length 7, so this runs after the
+        // max check and the speed usually settles at 7.
+        if (rig.velocity.x < MinSpeed || rig.velocity.y < MinSpeed)
+        {
+            rig.velocity = rig.velocity.normalized;
+            rig.velocity *= MinSpeed;
+        }
+    }
+}

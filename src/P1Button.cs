@@ -1,0 +1,17 @@
+using UnityEngine;
+
+/// <summary>
+/// Empty marker component; DragonMain finds it to read the P1 hit position.
+/// </summary>
+public class P1Button : MonoBehaviour {
+
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+}

@@ -1,0 +1,114 @@
+using UnityEngine;
+
+/// <summary>
+/// Player 2's main ball; only one is in play at a time, tracked by BlockMain.P2BallIn.
+/// </summary>
+public class p2_ball : MonoBehaviour {
+
+    private Rigidbody2D rig;
+    private p2_bar p2;
+    private BlockMain bm;
+    public AudioClip impact;
+    private AudioSource audio;
+
+    private int Rand;
+    private float MaxSpeed = 8f;
+    // お邪魔ボールの最大速度
+    private float MinSpeed = 7f;
+    // お邪魔ボールの最小速度
+
+    // Use this for initialization
+    void Start () {
+        p2 = FindObjectOfType<p2_bar>();
+        rig = this.GetComponent<Rigidbody2D>();
+        // Starts at 8 to the left with a random vertical speed between -3 and 3.
+        rig.velocity = new Vector3(-8, Random.Range(-3.0f, 3.0f), 0);
+        bm = FindObjectOfType<BlockMain>();
+
+        audio = this.GetComponent<AudioSource>();
+    }
+
+    /// <summary>
+    /// オブジェクトがぶつかった時
+    /// </summary>
+    /// <param name="col">Col.</param>
+    void OnCollisionEnter2D(Collision2D col)
+    {
+        // A random small push on each hit keeps the rallies from looping.
+        Rand = Random.Range(0, 4);
+        if (Rand == 0)
+        {
+            rig.AddForce(Vector3.up * 10);
+        }
+        else if (Rand == 1)
+        {
+            rig.AddForce(Vector3.down * 10);
+        }
+        else if (Rand == 2)
+        {
+            rig.AddForce(Vector3.right * 10);
+        }
+        else if (Rand == 3)
+        {
+            rig.AddForce(Vector3.left * 10);
+        }
+
+        //playerオブジェクトとぶつかったら
+        if (col.gameObject.tag == "player1" || col.gameObject.tag == "player2")
+        {
+            audio.PlayOneShot(impact, 0.3f);
+            audio.pitch = 0.98f;
+        }
+
+        if (col.gameObject.tag == "catchobj2p")
+        {
+            audio.PlayOneShot(impact, 0.3f);
+            col.gameObject.SetActive(false); // 歩数ブロックを無効にする
+            p2.AddScore(1);
+        }
+        if (col.gameObject.tag == "catchobj1p")
+        {
+            audio.PlayOneShot(impact, 0.3f);
+            col.gameObject.SetActive(false); // 歩数ブロックを無効にする
+            // Player 1 blocks are worth 2 to player 2.
+            p2.AddScore(2);
+        }
+        if (col.gameObject.tag == "catchobjbonus")
+        {
+            audio.PlayOneShot(impact, 0.3f);
+            BlockMain BMain = FindObjectOfType<BlockMain>();
+            // Bonus blocks spawn an extra bonus ball for player 2.
+            BMain.MakeP2BonusBall();
+            col.gameObject.SetActive(false); // 歩数ブロックを無効にする
+            p2.AddScore(1);
+        }
+        if (col.gameObject.name == "wall_l") {
+            // Clearing P2BallIn lets p2_bar start its respawn countdown.
+            bm.P2BallIn = 0;
+            Destroy(gameObject);
+        }
+        if (col.gameObject.name == "wall_r")
+        {
+            bm.P2BallIn = 0;
+            Destroy(gameObject);
+        }
+    }
+
+    // Update is called once per frame
+    void Update () {
+        // Going left makes x negative, so the min check below usually rescales the vector to
+        // length 7.
+        if (rig.velocity.x > MaxSpeed || rig.velocity.y > MaxSpeed)
+        {
+            rig.velocity = rig.velocity.normalized;
+            rig.velocity *= MaxSpeed;
+        }
+
+        // Any axis below 7, including a negative one, rescales to length 7.
+        if (rig.velocity.x < MinSpeed || rig.velocity.y < MinSpeed)
+        {
+            rig.velocity = rig.velocity.normalized;
+            rig.velocity *= MinSpeed;
+        }
+    }
+}
