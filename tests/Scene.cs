@@ -27,6 +27,7 @@ static class Scene
 			if (!f.IsLiteral) { f.SetValue(null, f.FieldType == typeof(int) ? 0 : new int[Def.STAGE_END]); }
 		}
 		Scenes.Camera();
+		Scenes.Persistent();
 	}
 
 	public static void Run(int frames)

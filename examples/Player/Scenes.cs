@@ -53,6 +53,12 @@ public static class Scenes
 	{
 		Camera();
 		Obj("logo").Add<CntLogo>();
+		Persistent();
+	}
+
+	/// <summary>The ads, the menu sounds and the music, which live through every scene.</summary>
+	public static void Persistent()
+	{
 		Obj("AdMob").Add<AdMob>();
 		GameObject sound = Obj("MenuSound");
 		sound.Add<AudioSource>();
@@ -99,6 +105,8 @@ public static class Scenes
 		GameObject menu = Obj("MenuPointer", prefab: true);
 		GameObject go = Obj("GameOver", prefab: true);
 		go.Add<AudioSource>();
+		go.Add<SpriteRenderer>();
+		go.Add<Retry>(r => r.RetryImg = Sprites(3));
 		GameOverEffect effect = go.Add<GameOverEffect>(g => { g.GameOver = new AudioClip(); g.Menu = menu.Add<MenuPointer>(); g.FW = fw.GetComponent<FinalWinner>(); });
 		GameObject win = Obj("PlayerWin", prefab: true);
 		win.Add<SpriteRenderer>();
