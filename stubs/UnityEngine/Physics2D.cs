@@ -36,6 +36,10 @@ namespace UnityEngine
 	public class Collider2D : Behaviour
 	{
 		public bool isTrigger;
+		/// <summary>The centre from the object's position, turned with the object.</summary>
+		public Vector2 offset;
+
+		internal Vector2 Center => (Vector2)(transform.position + transform.rotation * new Vector3(offset.x * transform.localScale.x, offset.y * transform.localScale.y, 0));
 
 		internal virtual Vector2 Half => new Vector2(0.5f, 0.5f);
 		internal virtual bool Round => false;
@@ -108,7 +112,7 @@ namespace UnityEngine
 
 		static bool Overlap(Collider2D a, Collider2D b)
 		{
-			Vector2 d = (Vector2)(b.transform.position - a.transform.position);
+			Vector2 d = b.Center - a.Center;
 			Vector2 ha = a.Half, hb = b.Half;
 			if (a.Round && b.Round) { return d.magnitude < ha.x + hb.x; }
 			if (!a.Round && !b.Round) { return Mathf.Abs(d.x) < ha.x + hb.x && Mathf.Abs(d.y) < ha.y + hb.y; }
