@@ -43,7 +43,7 @@ public class HandP1Cnt : MonoBehaviour
 			
 			foreach (GameObject obj in GameObjects) {
 				obj.GetComponent<P1WallCnt> ().rig.isKinematic = false;
-				obj.GetComponent<P1WallCnt> ().rig.gravityScale = 3 + Random.Range (0, 2);
+				obj.GetComponent<P1WallCnt> ().rig.gravityScale = -3 - Random.Range (0, 2);
 				obj.GetComponent<P1WallCnt> ().rig.mass = 1 + Random.Range (0, 2);
 				Handheld.Vibrate ();
 				FindObjectOfType<HandMain> ().SetGameOver ();
