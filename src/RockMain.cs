@@ -81,54 +81,54 @@ public class RockMain : UnityEngine.MonoBehaviour
 				//aiko
 			}
 			if(P2Select == (int)Def.NUMBER.HK_CH){
-				UnityEngine.Object.FindObjectOfType<RockP2Cnt>().AddScore();
+				UnityEngine.Object.FindObjectOfType<RockP1Cnt>().AddScore();
 			}
 			if(P2Select == (int)Def.NUMBER.HK_PA){
-				UnityEngine.Object.FindObjectOfType<RockP1Cnt>().AddScore();
+				UnityEngine.Object.FindObjectOfType<RockP2Cnt>().AddScore();
 			}
 			if(P2Select == (int)Def.NUMBER.HK_BOMB){
-				UnityEngine.Object.FindObjectOfType<RockP1Cnt>().AddScore();
+				UnityEngine.Object.FindObjectOfType<RockP2Cnt>().AddScore();
 			}
 		}
 
 		if (P1Select == (int)Def.NUMBER.HK_CH) {
 			if (P2Select == (int)Def.NUMBER.HK_GU) {
-				UnityEngine.Object.FindObjectOfType<RockP1Cnt>().AddScore ();
+				UnityEngine.Object.FindObjectOfType<RockP2Cnt>().AddScore ();
 			}
 			if (P2Select == (int)Def.NUMBER.HK_CH) {
 				//aiko
 			}
 			if (P2Select == (int)Def.NUMBER.HK_PA) {
-				UnityEngine.Object.FindObjectOfType<RockP2Cnt>().AddScore ();
+				UnityEngine.Object.FindObjectOfType<RockP1Cnt>().AddScore ();
 			}
 			if (P2Select == (int)Def.NUMBER.HK_BOMB) {
-				UnityEngine.Object.FindObjectOfType<RockP1Cnt>().AddScore ();
+				UnityEngine.Object.FindObjectOfType<RockP2Cnt>().AddScore ();
 			}
 		}
 
 		if (P1Select == (int)Def.NUMBER.HK_PA) {
 			if(P2Select == (int)Def.NUMBER.HK_GU){
-				UnityEngine.Object.FindObjectOfType<RockP2Cnt>().AddScore();
+				UnityEngine.Object.FindObjectOfType<RockP1Cnt>().AddScore();
 			}
 			if(P2Select == (int)Def.NUMBER.HK_CH){
-				UnityEngine.Object.FindObjectOfType<RockP1Cnt>().AddScore();
+				UnityEngine.Object.FindObjectOfType<RockP2Cnt>().AddScore();
 			}
 			if(P2Select == (int)Def.NUMBER.HK_PA){
 				//aiko
 			}
 			if(P2Select == (int)Def.NUMBER.HK_BOMB){
-				UnityEngine.Object.FindObjectOfType<RockP1Cnt>().AddScore();
+				UnityEngine.Object.FindObjectOfType<RockP2Cnt>().AddScore();
 			}
 		}
 		if (P1Select == (int)Def.NUMBER.HK_BOMB) {
 			if(P2Select == (int)Def.NUMBER.HK_GU){
-				UnityEngine.Object.FindObjectOfType<RockP2Cnt>().AddScore();
+				UnityEngine.Object.FindObjectOfType<RockP1Cnt>().AddScore();
 			}
 			if(P2Select == (int)Def.NUMBER.HK_CH){
-				UnityEngine.Object.FindObjectOfType<RockP2Cnt>().AddScore();
+				UnityEngine.Object.FindObjectOfType<RockP1Cnt>().AddScore();
 			}
 			if(P2Select == (int)Def.NUMBER.HK_PA){
-				UnityEngine.Object.FindObjectOfType<RockP2Cnt>().AddScore();
+				UnityEngine.Object.FindObjectOfType<RockP1Cnt>().AddScore();
 			}
 			if(P2Select == (int)Def.NUMBER.HK_BOMB){
 			}
