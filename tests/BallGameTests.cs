@@ -77,13 +77,14 @@ public class BallGameTests
 		AssertWon(0);
 	}
 
-	[Fact]
-	public void HockeyPuckPastAnEdgeScoresAndItemsShrinkTheOtherPaddle()
+	/// <summary>The hockey scene, whose item spawner holds the one item given; player 1 has
+	/// dragged the paddle onto the puck, and the item is out.</summary>
+	static (Hockey1P, Hockey2P, Rigidbody2D) Hockey(string itemTag, Action<GameObject> mover)
 	{
 		Start("hockey");
-		GameObject item = Scenes.Obj("item", tag: "n01", prefab: true).Box(2, 2, true);
+		GameObject item = Scenes.Obj("item", tag: itemTag, prefab: true).Box(2, 2, true);
 		item.Add<Rigidbody2D>(r => r.gravityScale = 0);
-		item.Add<ItemSCnt>();
+		mover(item);
 		Hockey1P p1 = Body(Scenes.Obj("1P", -5, 0, "player1").Box(0.5f, 0.5f), kinematic: true).Add<Hockey1P>(p => { p.GrpScore = s1; p.AddEffect = a1; });
 		Hockey2P p2 = Body(Scenes.Obj("2P", 5, 0, "player2").Box(0.5f, 0.5f), kinematic: true).Add<Hockey2P>(p => { p.GrpScore = s2; p.AddEffect = a2; });
 		Scenes.Obj("HockeyMain").Add<HockeyMain>(m => { m.go = go; m.win = win; m.player1 = p1; m.player2 = p2; m.ItemSpawn = new[] { item }; });
@@ -92,12 +93,18 @@ public class BallGameTests
 		Scenes.Obj("gateR", 8).Add<GateRightCnt>();
 		Scenes.Obj("sound").Add<AudioSource>().gameObject.Add<HockeySound>();
 		Scene.Run(5);
-
-		// Player 1 drags the paddle onto the puck, and it flies off as the hit sends it.
 		Scenes.Tap(-2.5f, 0);
 		Scene.Run(2);
 		Assert.Equal(1, puck.GetComponent<HockeyBall>().WhosBall);
-		Assert.True(Scene.RunUntil(() => Scene.Count<ItemSCnt>() == 1));
+		Assert.True(Scene.RunUntil(() => GameObject.FindGameObjectWithTag(itemTag) != null));
+		return (p1, p2, puck);
+	}
+
+	[Fact]
+	public void HockeyPuckPastAnEdgeScoresAndItemsShrinkTheOtherPaddle()
+	{
+		var (p1, p2, puck) = Hockey("n01", g => g.Add<ItemSCnt>());
+		// The puck flies off as the paddle's hit sends it, through the item.
 		puck.velocity = new Vector2(15, 0);
 		Assert.True(Scene.RunUntil(() => p1.GetScore() == 1, 100));
 		Assert.Equal(0, Scene.Count<ItemSCnt>());
@@ -111,6 +118,18 @@ public class BallGameTests
 		}
 		Assert.Equal((7, 0), (p1.GetScore(), p2.GetScore()));
 		AssertWon(0);
+	}
+
+	[Fact]
+	public void HockeyN02ItemSetsTheOtherGateMoving()
+	{
+		var (p1, p2, puck) = Hockey("n02", g => g.Add<ItemMCnt>());
+		Transform gate = Object.FindObjectOfType<GateRightCnt>().transform;
+		puck.velocity = new Vector2(15, 0);
+		Scene.Run(20);
+		Assert.Null(GameObject.FindGameObjectWithTag("n02"));
+		Assert.True(gate.position.y > 0.5f);
+		Assert.Equal(0, Object.FindObjectOfType<GateLeftCnt>().transform.position.y);
 	}
 
 	[Fact]
