@@ -6,38 +6,9 @@ using Xunit;
 using Object = UnityEngine.Object;
 
 /// <summary>Games 13 to 16, baseball and the flick game.</summary>
-public class ArenaGameTests
+public class ArenaGameTests : GameTest
 {
-	static GameOverEffect go;
-	static PlayerWin win;
-	static DrawScore1P s1;
-	static DrawScore2P s2;
-
-	static void Start(string scene)
-	{
-		Scene.Reset(scene);
-		(go, win) = Scenes.EndPrefabs();
-		(s1, s2, _, _) = Scenes.Scores();
-	}
-
-	static GameObject Sound(GameObject g)
-	{
-		g.Add<AudioSource>();
-		return g;
-	}
-
 	static Rigidbody2D Body(GameObject g, float gravity = 0) => g.Add<Rigidbody2D>(r => r.gravityScale = gravity);
-
-	static T Find<T>() where T : Object => Object.FindObjectOfType<T>();
-
-	static void AssertEnded(int who)
-	{
-		Assert.Equal(3, Def.GameState);
-		Assert.Equal(who, Def.WhosWin);
-		Scene.Run(2);
-		Assert.Equal(1, Scene.Count<GameOverEffect>());
-		Assert.Equal(1, Scene.Count<PlayerWin>());
-	}
 
 	[Fact]
 	public void BumpercarCarsDriveAndTurnAndTheBallInAGoalScoresAfterTheStart()

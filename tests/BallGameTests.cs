@@ -5,23 +5,8 @@ using Xunit;
 using Object = UnityEngine.Object;
 
 /// <summary>Games 0 to 5: each scene built as the scene holds it, played to a winner.</summary>
-public class BallGameTests
+public class BallGameTests : GameTest
 {
-	static GameOverEffect go;
-	static PlayerWin win;
-	static DrawScore1P s1;
-	static DrawScore2P s2;
-	static P1ScoreAdd a1;
-	static P2ScoreAdd a2;
-
-	/// <summary>An empty scene with the end prefabs and the score displays.</summary>
-	static void Start(string scene)
-	{
-		Scene.Reset(scene);
-		(go, win) = Scenes.EndPrefabs();
-		(s1, s2, a1, a2) = Scenes.Scores();
-	}
-
 	static GameObject Body(GameObject g, float gravity = 0, bool kinematic = false)
 	{
 		g.Add<Rigidbody2D>(r => { r.gravityScale = gravity; r.isKinematic = kinematic; });
@@ -33,16 +18,6 @@ public class BallGameTests
 	{
 		g.Add<CircleCollider2D>(c => c.radius = radius);
 		return Body(g, gravity);
-	}
-
-	/// <summary>The game ended once for the side that reached the target.</summary>
-	static void AssertWon(int who)
-	{
-		Assert.Equal(3, Def.GameState);
-		Assert.Equal(who, Def.WhosWin);
-		Scene.Run(2);
-		Assert.Equal(1, Scene.Count<GameOverEffect>());
-		Assert.Equal(1, Scene.Count<PlayerWin>());
 	}
 
 	[Fact]
@@ -74,7 +49,7 @@ public class BallGameTests
 		}
 		Assert.Equal(0, p2.GetScore());
 		Assert.Equal(7, s1.GetScore());
-		AssertWon(0);
+		AssertEnded(0);
 	}
 
 	/// <summary>The hockey scene, whose item spawner holds the one item given; player 1 has
@@ -117,7 +92,7 @@ public class BallGameTests
 			Scene.Run(60);
 		}
 		Assert.Equal((7, 0), (p1.GetScore(), p2.GetScore()));
-		AssertWon(0);
+		AssertEnded(0);
 	}
 
 	[Fact]
@@ -151,7 +126,7 @@ public class BallGameTests
 		}));
 		int winner = p1.GetScore() == 5 ? 0 : 1;
 		Assert.Equal(9, p1.GetScore() + p2.GetScore());
-		AssertWon(winner);
+		AssertEnded(winner);
 	}
 
 	[Fact]
@@ -186,7 +161,7 @@ public class BallGameTests
 		Assert.True(Scene.RunUntil(() => Def.GameState == 3));
 		Assert.True(p1.GetScore() >= 50);
 		Assert.Equal(0, p2.GetScore());
-		AssertWon(0);
+		AssertEnded(0);
 	}
 
 	[Fact]
@@ -219,7 +194,7 @@ public class BallGameTests
 			}
 		}
 		Assert.Equal((14, 2), (main.p1.GetScore(), main.p2.GetScore()));
-		AssertWon(0);
+		AssertEnded(0);
 	}
 
 	[Fact]
@@ -256,6 +231,6 @@ public class BallGameTests
 		Assert.Equal(40, p1.count);
 		Assert.True(p1.GetScore() > 5);
 		Assert.Equal(0, p2.GetScore());
-		AssertWon(0);
+		AssertEnded(0);
 	}
 }

@@ -5,41 +5,8 @@ using Xunit;
 using Object = UnityEngine.Object;
 
 /// <summary>Games 7 to 12: each scene built as the scene holds it, played to a result.</summary>
-public class DuelGameTests
+public class DuelGameTests : GameTest
 {
-	static GameOverEffect go;
-	static PlayerWin win;
-	static DrawScore1P s1;
-	static DrawScore2P s2;
-	static P1ScoreAdd a1;
-	static P2ScoreAdd a2;
-
-	/// <summary>An empty scene with the end prefabs and the score displays.</summary>
-	static void Start(string scene)
-	{
-		Scene.Reset(scene);
-		(go, win) = Scenes.EndPrefabs();
-		(s1, s2, a1, a2) = Scenes.Scores();
-	}
-
-	static GameObject Sound(GameObject g)
-	{
-		g.Add<AudioSource>();
-		return g;
-	}
-
-	static T Find<T>() where T : UnityEngine.Object => Object.FindObjectOfType<T>();
-
-	/// <summary>The result was set once, with the effects spawned once.</summary>
-	static void AssertEnded(int who)
-	{
-		Assert.Equal(3, Def.GameState);
-		Assert.Equal(who, Def.WhosWin);
-		Scene.Run(2);
-		Assert.Equal(1, Scene.Count<GameOverEffect>());
-		Assert.Equal(1, Scene.Count<PlayerWin>());
-	}
-
 	[Fact]
 	public void EraseRightColourScoresWrongColourSlidesButtonsFirstToFifty()
 	{

@@ -53,3 +53,43 @@ static class Scene
 		return n;
 	}
 }
+
+/// <summary>
+/// What every game's scene holds, the end-of-round prefabs and the score displays, and the check
+/// that a round ended once.
+/// </summary>
+public abstract class GameTest
+{
+	protected static GameOverEffect go;
+	protected static PlayerWin win;
+	protected static DrawScore1P s1;
+	protected static DrawScore2P s2;
+	protected static P1ScoreAdd a1;
+	protected static P2ScoreAdd a2;
+
+	/// <summary>An empty scene with the end prefabs and the score displays.</summary>
+	protected static void Start(string scene)
+	{
+		Scene.Reset(scene);
+		(go, win) = Scenes.EndPrefabs();
+		(s1, s2, a1, a2) = Scenes.Scores();
+	}
+
+	protected static GameObject Sound(GameObject g)
+	{
+		g.Add<AudioSource>();
+		return g;
+	}
+
+	protected static T Find<T>() where T : UnityEngine.Object => UnityEngine.Object.FindObjectOfType<T>();
+
+	/// <summary>The result was set for the given side, with the effects spawned once.</summary>
+	protected static void AssertEnded(int who)
+	{
+		Xunit.Assert.Equal(3, Def.GameState);
+		Xunit.Assert.Equal(who, Def.WhosWin);
+		Scene.Run(2);
+		Xunit.Assert.Equal(1, Scene.Count<GameOverEffect>());
+		Xunit.Assert.Equal(1, Scene.Count<PlayerWin>());
+	}
+}
