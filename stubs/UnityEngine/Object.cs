@@ -30,7 +30,6 @@ namespace UnityEngine
 		public static T FindObjectOfType<T>() where T : Object
 		{
 			foreach (GameObject go in Engine.Live()) {
-				if (typeof(T) == typeof(GameObject)) { return go as T; }
 				T c = go.GetComponent<T>();
 				if (c != null) { return c; }
 			}
