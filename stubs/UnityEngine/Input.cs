@@ -1,7 +1,6 @@
 // Stand-in for the Unity engine: input set by the host for one frame, and the camera that maps
 // screen pixels to the world.
 using System.Collections.Generic;
-using System.Linq;
 
 namespace UnityEngine
 {

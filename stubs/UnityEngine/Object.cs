@@ -46,7 +46,7 @@ namespace UnityEngine
 		static Object Instantiate(Object original, Vector3? position, Quaternion? rotation)
 		{
 			GameObject src = original as GameObject ?? ((Component)original).gameObject;
-			GameObject copy = new GameObject(src.name + "(Clone)", false) { tag = src.tag, active = src.active };
+			GameObject copy = new GameObject(src.name + "(Clone)", false) { tag = src.tag, active = src.active, template = false };
 			Transform t = copy.transform;
 			t.position = position ?? src.transform.position;
 			t.rotation = rotation ?? src.transform.rotation;
