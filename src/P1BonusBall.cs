@@ -94,17 +94,15 @@ public class P1BonusBall : MonoBehaviour {
 
     // Update is called once per frame
     void Update () {
-        // Checks each axis separately, not the total speed, and rescales the whole vector to
-        // length 8.
-        if (rig.velocity.x > MaxSpeed || rig.velocity.y > MaxSpeed)
+        // A speed above 8 is scaled down to 8.
+        if (rig.velocity.magnitude > MaxSpeed)
         {
             rig.velocity = rig.velocity.normalized;
             rig.velocity *= MaxSpeed;
         }
 
-        // Any axis below 7, including a negative one, rescales to length 7, so this runs after the
-        // max check and the speed usually settles at 7.
-        if (rig.velocity.x < MinSpeed || rig.velocity.y < MinSpeed)
+        // A speed below 7 is scaled up to 7.
+        if (rig.velocity.magnitude < MinSpeed)
         {
             rig.velocity = rig.velocity.normalized;
             rig.velocity *= MinSpeed;

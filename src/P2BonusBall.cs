@@ -92,16 +92,15 @@ public class P2BonusBall : MonoBehaviour {
 
     // Update is called once per frame
     void Update () {
-        // Checks each axis separately; going left makes x negative, so the min check below runs
-        // almost every frame.
-        if (rig.velocity.x > MaxSpeed || rig.velocity.y > MaxSpeed)
+        // A speed above 8 is scaled down to 8.
+        if (rig.velocity.magnitude > MaxSpeed)
         {
             rig.velocity = rig.velocity.normalized;
             rig.velocity *= MaxSpeed;
         }
 
-        // A negative component is below 7, so the vector is scaled to length 7.
-        if (rig.velocity.x < MinSpeed || rig.velocity.y < MinSpeed)
+        // A speed below 7 is scaled up to 7.
+        if (rig.velocity.magnitude < MinSpeed)
         {
             rig.velocity = rig.velocity.normalized;
             rig.velocity *= MinSpeed;

@@ -81,12 +81,12 @@ public class PongBallCnt : MonoBehaviour
 		}
 
 		//最大速度制限
-		if (rig.velocity.x > MaxSpeed || rig.velocity.y > MaxSpeed) {
+		if (rig.velocity.magnitude > MaxSpeed) {
 			rig.velocity = rig.velocity.normalized;
 			rig.velocity *= MaxSpeed;
 		}
 		//最低速度制限
-		if (rig.velocity.x < MinSpeed || rig.velocity.y < MinSpeed) {
+		if (rig.velocity.magnitude < MinSpeed) {
 			rig.velocity = rig.velocity.normalized;
 			rig.velocity *= MinSpeed;
 		}

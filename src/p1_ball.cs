@@ -99,16 +99,15 @@ public class p1_ball : MonoBehaviour {
 
     // Update is called once per frame
     void Update () {
-        // Checks each axis separately, not the total speed, and rescales the whole vector to
-        // length 8.
-        if (rig.velocity.x > MaxSpeed || rig.velocity.y > MaxSpeed)
+        // A speed above 8 is scaled down to 8.
+        if (rig.velocity.magnitude > MaxSpeed)
         {
             rig.velocity = rig.velocity.normalized;
             rig.velocity *= MaxSpeed;
         }
 
-        // Any axis below 7, including a negative one, rescales to length 7.
-        if (rig.velocity.x < MinSpeed || rig.velocity.y < MinSpeed)
+        // A speed below 7 is scaled up to 7.
+        if (rig.velocity.magnitude < MinSpeed)
         {
             rig.velocity = rig.velocity.normalized;
             rig.velocity *= MinSpeed;
