@@ -30,8 +30,8 @@ public class EraseP2 : MonoBehaviour {
 	
 	public void AddScore(int n){
 		score += n;	//スコア加算
-		Instantiate (AddEffect, transform.position, Quaternion.Euler (0, 0, 0));//ついでの表示
 		AddEffect.AddPl1Score(n);
+		Instantiate (AddEffect, transform.position, Quaternion.Euler (0, 0, 0));//ついでの表示
 		//SE再生
 		audio.pitch = 1.0f + Random.Range (0.000f, 0.100f);
 		audio.PlayOneShot(impact, 0.3f);

@@ -40,8 +40,8 @@ public class Hockey1P : MonoBehaviour
 	public void AddScore (int n)
 	{
 		score = score + n;
-		Instantiate (AddEffect, transform.position, Quaternion.Euler (0, 0, 0));
 		AddEffect.AddPl1Score (n);
+		Instantiate (AddEffect, transform.position, Quaternion.Euler (0, 0, 0));
 	}
 
 	public int GetScore ()

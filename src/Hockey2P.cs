@@ -33,8 +33,8 @@ public class Hockey2P : MonoBehaviour {
 	
 	public void AddScore(int n){
 		score += n;
-		Instantiate(AddEffect, this.transform.position, Quaternion.Euler(0, 0, 0));
 		AddEffect.AddPl1Score(n);
+		Instantiate(AddEffect, this.transform.position, Quaternion.Euler(0, 0, 0));
 	}
 	
 	public int GetScore(){

@@ -10,12 +10,12 @@ public class Player1P : MonoBehaviour {
   public P1ScoreAdd AddEffect;
 
   /// <summary>
-  /// Spawns the score popup and passes n to the prefab reference, not to the new copy.
+  /// Passes n to the popup prefab, then spawns the popup, so the new copy shows n.
   /// </summary>
   public void AddScore(int n) {
     score += n;
-    Instantiate (AddEffect, transform.position, Quaternion.Euler (0, 0, 0));
     AddEffect.AddPl1Score (n);
+    Instantiate (AddEffect, transform.position, Quaternion.Euler (0, 0, 0));
   }
 
   public int GetScore() {

@@ -11,8 +11,8 @@ public class Player2P : MonoBehaviour {
 
   public void AddScore(int n) {
     score += n;
-    Instantiate (AddEffect, transform.position, Quaternion.Euler (0, 0, 0));
     AddEffect.AddPl1Score (n);
+    Instantiate (AddEffect, transform.position, Quaternion.Euler (0, 0, 0));
   }
 
   public int GetScore() {

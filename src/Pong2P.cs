@@ -46,8 +46,8 @@ public class Pong2P : MonoBehaviour
 		score += n;
 
 		//演出処理
-		Instantiate (AddEffect, transform.position, Quaternion.Euler (0, 0, 0));
 		AddEffect.AddPl1Score(n);
+		Instantiate (AddEffect, transform.position, Quaternion.Euler (0, 0, 0));
 	}
 
 	//スコアの取得

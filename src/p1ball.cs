@@ -28,9 +28,9 @@ public class p1ball : MonoBehaviour {
 	// スコア加算
 	public void AddScore(){
 		score++;		
-        // Spawns a copy; AddPl1Score below is called on the prefab reference, not that copy.
-        Instantiate(AddEffect, transform.position, Quaternion.Euler(0,0, 0));
-		AddEffect.AddPl1Score (1);
+        // The amount is set on the prefab before the copy is made, so the copy shows it.
+        AddEffect.AddPl1Score (1);
+		Instantiate(AddEffect, transform.position, Quaternion.Euler(0,0, 0));
 
 	}
 	

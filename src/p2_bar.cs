@@ -35,10 +35,9 @@ public class p2_bar : MonoBehaviour {
     public void AddScore(int n)
     {
         score += n;
-        Instantiate(AddEffect, transform.position, Quaternion.Euler(0, 0, 0));
-        // The effect prefab is given the amount after the copy is made, so the new copy may not
-        // pick it up.
+        // The effect prefab is given the amount before the copy is made, so the copy shows it.
         AddEffect.AddPl1Score(n);
+        Instantiate(AddEffect, transform.position, Quaternion.Euler(0, 0, 0));
     }
 
     // 現在のスコアを返送す

@@ -30,8 +30,8 @@ public class p2ball : MonoBehaviour {
     {
         // The score counter is kept here; the added effect only shows the amount.
         score++;
-        Instantiate(AddEffect, transform.position, Quaternion.Euler(0, 0, 0));
         AddEffect.AddPl1Score(1);
+        Instantiate(AddEffect, transform.position, Quaternion.Euler(0, 0, 0));
     }
     //現在のスコアを返す
     public int GetScore()

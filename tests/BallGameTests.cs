@@ -115,12 +115,20 @@ public class BallGameTests : GameTest
 		Pong1P p1 = Object.FindObjectOfType<Pong1P>();
 		Pong2P p2 = Object.FindObjectOfType<Pong2P>();
 		Transform ball = Object.FindObjectOfType<PongBallCnt>().transform;
+		// A ball in play keeps a speed between 15 and 20, whichever way it goes.
+		Rigidbody2D rig = ball.GetComponent<Rigidbody2D>();
+		Assert.True(Scene.RunUntil(() => rig.velocity.x != 0));
+		foreach (var (set, speed) in new[] { (new Vector2(-18, 0), 18f), (new Vector2(0, 25), 20f), (new Vector2(-5, 0), 15f) }) {
+			rig.velocity = set;
+			Scene.Run(1);
+			Assert.Equal(speed, rig.velocity.magnitude, 3);
+		}
 		float lastX = 0;
 		int last1 = 0, last2 = 0;
 		Assert.True(Scene.RunUntil(() => {
-			// A point goes to the side that the ball did not leave by.
-			if (p1.GetScore() != last1) { Assert.True(lastX > 9); }
-			if (p2.GetScore() != last2) { Assert.True(lastX < -9); }
+			// A point goes to the side that the ball did not leave by, and its popup shows +1.
+			if (p1.GetScore() != last1) { Assert.True(lastX > 9); Assert.Equal(1, Object.FindObjectOfType<P1ScoreAdd>().AddScore); }
+			if (p2.GetScore() != last2) { Assert.True(lastX < -9); Assert.Equal(1, Object.FindObjectOfType<P2ScoreAdd>().AddScore); }
 			(last1, last2, lastX) = (p1.GetScore(), p2.GetScore(), ball.position.x);
 			return Def.GameState == 3;
 		}));
@@ -188,6 +196,8 @@ public class BallGameTests : GameTest
 			Scenes.Tap(at.x, at.y);
 			Scene.Run(3);
 			Assert.False(piece.activeSelf);
+			// The popup shows the point just scored.
+			Assert.Equal(1, piece.tag == "catchobj2p" ? Find<P2ScoreAdd>().AddScore : Find<P1ScoreAdd>().AddScore);
 			if (main.p1.GetScore() == 12) {
 				Scene.Run(5);
 				Assert.NotEqual(0, cam.transform.eulerAngles.z);
