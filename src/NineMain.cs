@@ -119,6 +119,10 @@ public class NineMain : MonoBehaviour
 
 	//ゲームクリア処理
 	public bool CheckGameClear () {
+		// Once decided, the result stays, though the other player may still finish later.
+		if (Def.GameState == 3) {
+			return (true);
+		}
 		//両者が同時になってしまったとき
 		if (p1_no == CLEAR_SCORE && p2_no == CLEAR_SCORE) {
 			// Both finishing in the same frame counts as a draw, WhosWin 4. This is checked first

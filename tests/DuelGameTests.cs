@@ -269,7 +269,7 @@ public class DuelGameTests : GameTest
 		});
 		Sound(Scenes.Obj("sound")).Add<SoundNine>();
 		Func<GameObject, Component>[] p1Pieces = { g => g.Add<NP101>(), g => g.Add<NP102>(), g => g.Add<NP103>(), g => g.Add<NP104>(), g => g.Add<NP105>(), g => g.Add<NP106>(), g => g.Add<NP107>(), g => g.Add<NP108>(), g => g.Add<NP109>() };
-		Func<GameObject, Component>[] p2Pieces = { g => g.Add<NP201>(), g => g.Add<NP202>(), g => g.Add<NP203>() };
+		Func<GameObject, Component>[] p2Pieces = { g => g.Add<NP201>(), g => g.Add<NP202>(), g => g.Add<NP203>(), g => g.Add<NP204>(), g => g.Add<NP205>(), g => g.Add<NP206>(), g => g.Add<NP207>(), g => g.Add<NP208>(), g => g.Add<NP209>() };
 		GameObject Piece(float x, float y, int n, Func<GameObject, Component> add)
 		{
 			GameObject g = Scenes.Obj("piece", x, y, "n0" + n).Box(0.5f, 0.5f);
@@ -278,7 +278,7 @@ public class DuelGameTests : GameTest
 			return g;
 		}
 		GameObject[] mine = p1Pieces.Select((add, i) => Piece(-7 + i % 3 * 2, -3 + i / 3 * 2, i + 1, add)).ToArray();
-		GameObject[] theirs = p2Pieces.Select((add, i) => Piece(3 + i * 2, -3, i + 1, add)).ToArray();
+		GameObject[] theirs = p2Pieces.Select((add, i) => Piece(3 + i % 3 * 2, -3 + i / 3 * 2, i + 1, add)).ToArray();
 		Scene.Run(2);
 
 		void Hit(GameObject piece)
@@ -299,6 +299,9 @@ public class DuelGameTests : GameTest
 			Assert.False(piece.activeSelf);
 		}
 		Assert.Equal(10, main.p1_no);
+		// Player 2 finishing later does not turn the win into a draw.
+		foreach (GameObject piece in theirs.Skip(2)) { Hit(piece); }
+		Assert.Equal(10, main.p2_no);
 		AssertEnded(0);
 	}
 }
