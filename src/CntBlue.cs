@@ -50,7 +50,9 @@ public class CntBlue : MonoBehaviour
 	}
 	void TouchControl ()
 	{
-		if (Input.GetMouseButtonDown (0)) {
+		// The mouse counts only when DebugMode is 0, as in the other scripts, so a tap that is
+		// also reported as a click launches the piece once.
+		if (Def.DebugMode == 0 && Input.GetMouseButtonDown (0)) {
 			ForceToGo ();
 		}
 
@@ -76,7 +78,7 @@ public class CntBlue : MonoBehaviour
 
 		case 1:
 			FindObjectOfType<CntBlueYaji> ().YajiOff ();
-			float speed = rig.velocity.x + rig.velocity.y;
+			float speed = rig.velocity.magnitude;
 			// Only the piece whose turn it is hands the turn over, so a piece knocked into motion
 			// does not switch turns.
 			if (speed == 0 && FindObjectOfType<GoGameMain> ().GetTurn () == 1) {

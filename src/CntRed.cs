@@ -53,7 +53,9 @@ public class CntRed : MonoBehaviour
 
 	void TouchControl ()
 	{
-		if (Input.GetMouseButtonDown (0)) {
+		// The mouse counts only when DebugMode is 0, as in the other scripts, so a tap that is
+		// also reported as a click launches the piece once.
+		if (Def.DebugMode == 0 && Input.GetMouseButtonDown (0)) {
 			ForceToGo ();
 		}
 		
@@ -80,7 +82,7 @@ public class CntRed : MonoBehaviour
 			
 		case 2:
 			FindObjectOfType<CntRedYaji> ().YajiOff ();
-			float speed = rig.velocity.x + rig.velocity.y;
+			float speed = rig.velocity.magnitude;
 			// The handover happens only from the piece whose turn it is, so a red piece moved by a
 			// hit cannot pass the turn.
 			if (speed == 0 && FindObjectOfType<GoGameMain> ().GetTurn () == 0) {

@@ -24,7 +24,9 @@ public class Spawner : MonoBehaviour {
 			gameObj.GetComponent<AdMob>().BannerUpAddOff();
 		}
 
-		if(Input.GetMouseButtonDown(0) ){
+		// The mouse counts only when DebugMode is 0, so a tap that is also reported as a click
+		// throws once.
+		if(Def.DebugMode == 0 && Input.GetMouseButtonDown(0) ){
 			Vector2 touchPosition = Camera.main.ScreenToWorldPoint(Input.mousePosition);
 			if(touchPosition.x<0){
 				Throw();

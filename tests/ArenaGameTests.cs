@@ -207,6 +207,8 @@ public class ArenaGameTests : GameTest
 	public void BaseballLeftThrowsRightSwingsAndABallHitBackScores()
 	{
 		Scene.Reset("baseball");
+		// As CntLogo sets it on a device, where a tap may also be reported as a click.
+		Def.DebugMode = 1;
 		GameObject ball = Scenes.Obj("ball", prefab: true).Add<CircleCollider2D>(c => c.radius = 0.25f).gameObject;
 		Body(ball);
 		ball.Add<BallP1>();
@@ -222,7 +224,9 @@ public class ArenaGameTests : GameTest
 		Scene.Run(2);
 
 		Scenes.Tap(-4, 0);
+		Engine.Mouse(Scenes.ToScreen(-4, 0), true);
 		Scene.Run(2);
+		Assert.Equal(1, Scene.Count<BallP1>());
 		Rigidbody2D pitch = Find<BallP1>().GetComponent<Rigidbody2D>();
 		Assert.InRange(pitch.velocity.x, 15, 20);
 		Scenes.Tap(4, 0);
@@ -247,6 +251,8 @@ public class ArenaGameTests : GameTest
 	public void FlickActiveArrowTurnsATapLaunchesAndARestingPiecePassesTheTurn()
 	{
 		Scene.Reset("flick");
+		// As CntLogo sets it on a device, where a tap may also be reported as a click.
+		Def.DebugMode = 1;
 		GoGameMain main = Scenes.Obj("GoGameMain").Add<GoGameMain>();
 		SpriteRenderer redArrow = Scenes.Obj("redYaji").Add<SpriteRenderer>();
 		SpriteRenderer blueArrow = Scenes.Obj("blueYaji").Add<SpriteRenderer>();
@@ -265,10 +271,16 @@ public class ArenaGameTests : GameTest
 
 		void Flick(Rigidbody2D piece)
 		{
+			int turn = main.GetTurn();
 			Scenes.Tap(0, 0);
+			Engine.Mouse(Scenes.ToScreen(0, 0), true);
 			Scene.Run(2);
-			Assert.True(piece.velocity.magnitude > 5);
+			// One push of 700 over one frame.
+			Assert.Equal(700 / 60f, piece.velocity.magnitude, 3);
+			// Moving diagonally, with x and y speeds that cancel, it is not at rest.
+			piece.velocity = new Vector2(3, -3);
 			Scene.Run(10);
+			Assert.Equal(turn, main.GetTurn());
 			// Friction brings the piece to rest.
 			piece.velocity = Vector2.zero;
 			Scene.Run(2);
