@@ -39,12 +39,11 @@ public class BCarCon101 : MonoBehaviour {
     }
     // 中立
     else if (HandleDir == 2) {
-      // Eases back 3 degrees a frame. It reaches 0 exactly only from multiples of 3, otherwise it
-      // keeps stepping back and forth around 0.
+      // Eases back 3 degrees a frame and stops at 0.
       if (Angle > 0) {
-        Angle -= 3.0f;
+        Angle = Mathf.Max (Angle - 3.0f, 0);
       } else if (Angle < 0) {
-        Angle += 3.0f;
+        Angle = Mathf.Min (Angle + 3.0f, 0);
       }
       transform.rotation = Quaternion.Euler (0, 0, Angle);
     }    

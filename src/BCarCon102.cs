@@ -39,11 +39,11 @@ public class BCarCon102 : MonoBehaviour {
     }
     // 中立
     else if (HandleDir == 2) {
-      // Returns to 180 at 3 degrees a frame; odd 1.5 steps leave it swinging around 180.
+      // Returns to 180 at 3 degrees a frame and stops there.
       if (Angle > 180) {
-        Angle -= 3.0f;
+        Angle = Mathf.Max (Angle - 3.0f, 180);
       } else if (Angle < 180) {
-        Angle += 3.0f;
+        Angle = Mathf.Min (Angle + 3.0f, 180);
       }
       transform.rotation = Quaternion.Euler (0, 0, Angle);
     }    

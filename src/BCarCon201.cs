@@ -40,11 +40,11 @@ public class BCarCon201 : MonoBehaviour {
     }
     // 中立
     else if (HandleDir == 2) {
-      // Returns to 0 at 3 degrees a frame and may swing around 0 by 1.5.
+      // Returns to 0 at 3 degrees a frame and stops there.
       if (Angle > 0) {
-        Angle -= 3.0f;
+        Angle = Mathf.Max (Angle - 3.0f, 0);
       } else if (Angle < 0) {
-        Angle += 3.0f;
+        Angle = Mathf.Min (Angle + 3.0f, 0);
       }
       transform.rotation = Quaternion.Euler (0, 0, Angle);
     }    

@@ -42,9 +42,9 @@ public class BCarCon202 : MonoBehaviour {
     else if (HandleDir == 2) {
       // Returns to 180 at 3 degrees a frame.
       if (Angle > 180) {
-        Angle -= 3.0f;
+        Angle = Mathf.Max (Angle - 3.0f, 180);
       } else if (Angle < 180) {
-        Angle += 3.0f;
+        Angle = Mathf.Min (Angle + 3.0f, 180);
       }
       transform.rotation = Quaternion.Euler (0, 0, Angle);
     }    

@@ -39,13 +39,14 @@ public class Chicken1PMain : MonoBehaviour
 		//  衝突（壁で跳ね返らないように）
 		void OnCollisionEnter2D (Collision2D col)
 		{
-				// A wall hit counts as a crash; each hit adds to DeadCount, so repeated contacts
-				// add more than once.
+				// A wall hit counts as a crash; only the car's first crash adds to DeadCount.
 				if (col.gameObject.tag == "wall") {
 						BodyChanger = 0;
 						SetState (3);
 						FindObjectOfType<ChickenSound>().PlayCrash();
-						FindObjectOfType<ChickenMain>().DeadCount++;
+						if (Dead == 1) {
+								FindObjectOfType<ChickenMain>().DeadCount++;
+						}
 				}
 		}
 		
@@ -130,8 +131,8 @@ public class Chicken1PMain : MonoBehaviour
 		void CheckEnd()
 		{
 				if (Dead == 1) {
-						// Ends only when the x and y speeds sum to exactly zero.
-						if (rig.velocity.x + rig.velocity.y == 0.0f) {
+						// Ends only when the car has come to a full stop.
+						if (rig.velocity.magnitude == 0.0f) {
 								Stop = 0;
 								Distance = transform.position.y;
 								FindObjectOfType<ChickenMain>().P1End = 0;	

@@ -86,7 +86,7 @@ public class DrawMenuText01 : MonoBehaviour {
 			if (Def.Language == 0) {
 				GameExp.text = "보행자의 색과 같은 네모 버튼을\n터치하면 보행자가 길을 건넙니다.\n50명을 먼저 건너게 한 손이 더 발달한 손입니다.";
 			} else if (Def.Language == 1) {
-				GameExp.text = "歩行者と同じ色の四角ボタンを\nタッチすると歩行者が道を渡ります。\n９０人をより早く渡せた側の勝利です。";
+				GameExp.text = "歩行者と同じ色の四角ボタンを\nタッチすると歩行者が道を渡ります。\n５０人をより早く渡せた側の勝利です。";
 			} else {
 				GameExp.text = "The left is 1P, the right is 2P.\nIf you press the square button which is\nthe same colored with the pedestrian,\npedestrian will cross the street.\nFirst 50-point breaker is a winner!";
 			}

@@ -10,7 +10,7 @@ public class HockeyBall : MonoBehaviour
 	private int Timer;
 	/// <summary>
 	/// 0 means nobody has touched the puck since the last reset, 1 is the "player1" paddle, 2 is
-	/// the "player2" paddle. Items hit while this is 0 have no effect beyond being destroyed.
+	/// the "player2" paddle. Items hit while this is 0 only restart the item timer.
 	/// </summary>
 	public int WhosBall = 0;
 	private float MaxSpeed = 17f;
@@ -50,27 +50,25 @@ public class HockeyBall : MonoBehaviour
 
 		if (col.gameObject.tag == "n01" ) {
 			Destroy(col.gameObject);
+			FindObjectOfType<HockeyMain>().SpawnOn();
 			// An "n01" item clears SmallFlag on the opponent of whoever owns the puck.
 			if (WhosBall == 1) {
 				FindObjectOfType<Hockey2P>().SmallFlag = 0;
-				FindObjectOfType<HockeyMain>().SpawnOn();
 			}
 			if (WhosBall == 2) {
 				FindObjectOfType<Hockey1P>().SmallFlag = 0;
-				FindObjectOfType<HockeyMain>().SpawnOn();
 			}
 
 		}
 		if (col.gameObject.tag == "n02" ) {
 			Destroy(col.gameObject);
+			FindObjectOfType<HockeyMain>().SpawnOn();
 			// An "n02" item triggers GateGo on the gate of the side opposite the puck owner's.
 			if (WhosBall == 1) {
 				FindObjectOfType<GateRightCnt>().GateGo();
-				FindObjectOfType<HockeyMain>().SpawnOn();
 			}
 			if (WhosBall == 2) {
 				FindObjectOfType<GateLeftCnt>().GateGo();
-				FindObjectOfType<HockeyMain>().SpawnOn();
 			}
 
 		}

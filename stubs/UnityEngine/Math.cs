@@ -104,6 +104,8 @@ namespace UnityEngine
 	public static class Mathf
 	{
 		public static float Abs(float f) => System.Math.Abs(f);
+		public static float Max(float a, float b) => System.Math.Max(a, b);
+		public static float Min(float a, float b) => System.Math.Min(a, b);
 	}
 
 	public static class Random
